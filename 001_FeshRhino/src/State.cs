@@ -1,0 +1,12 @@
+using Microsoft.FSharp.Control;
+using Microsoft.FSharp.Core;
+using Rhino;
+using Fittings;
+
+namespace Fesh.Rhino
+{
+    public static class State
+    {
+        public static bool ShownOnce { get; set; }
+    }
+}
