@@ -1,7 +1,6 @@
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
 using Rhino;
-using Fittings;
 
 namespace Fesh.Rhino
 {

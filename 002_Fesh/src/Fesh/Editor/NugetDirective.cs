@@ -7,7 +7,6 @@ using NuGet.Packaging;
 using NuGet.Packaging.Core;
 using NuGet.Versioning;
 using AvalonEditB.Document;
-using Fittings;
 
 namespace Fesh.Editor
 {
