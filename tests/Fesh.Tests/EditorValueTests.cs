@@ -49,6 +49,9 @@ namespace Fesh.Tests
             Assert.NotEqual(TriedShow.DidShow, TriedShow.NoShow);
             Assert.Equal(RestrictedShowList.JustDirectives, RestrictedShowList.JustDirectives);
             Assert.NotEqual(RestrictedShowList.JustDeclModifiers, RestrictedShowList.JustDirectives);
+            Assert.Equal("NoShow", TriedShow.NoShow.ToString());
+            Assert.Equal("JustDirectives", RestrictedShowList.JustDirectives.ToString());
+            Assert.StartsWith("JustAllFrom", RestrictedShowList.NewJustAllFrom(FSharp.Compiler.EditorServices.DeclarationListInfo.Empty).ToString());
 
             var keyWord = CompletionInfo.NewKeyWord("let", "binds a value");
             Assert.Equal(1, keyWord.Tag);

@@ -8,11 +8,12 @@ namespace Fesh.Editor
 {
     [Serializable]
     [DebuggerDisplay("{__DebugDisplay(),nq}")]
+    [CompilationMapping(SourceConstructFlags.SumType)]
     public sealed class TriedShow : IEquatable<TriedShow>, IStructuralEquatable, IComparable<TriedShow>, IComparable, IStructuralComparable
     {
-        public static TriedShow DidShow => _unique_DidShow;
+        public static TriedShow DidShow { [CompilationMapping(SourceConstructFlags.UnionCase, 0)] get => _unique_DidShow; }
         public bool IsDidShow => Tag == 0;
-        public static TriedShow NoShow => _unique_NoShow;
+        public static TriedShow NoShow { [CompilationMapping(SourceConstructFlags.UnionCase, 1)] get => _unique_NoShow; }
         public bool IsNoShow => Tag == 1;
         public int Tag => _tag;
         internal object __DebugDisplay() => ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<TriedShow, string>>(new PrintfFormat<FSharpFunc<TriedShow, string>, Unit, string, string, string>("%+0.8A")).Invoke(this);
@@ -85,16 +86,19 @@ namespace Fesh.Editor
 
     [Serializable]
     [DebuggerDisplay("{__DebugDisplay(),nq}")]
+    [CompilationMapping(SourceConstructFlags.SumType)]
     public class RestrictedShowList : IEquatable<RestrictedShowList>, IStructuralEquatable
     {
         internal RestrictedShowList(int _tag) => this._tag = _tag;
         internal readonly int _tag;
+        [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
         public static RestrictedShowList NewJustAllFrom(DeclarationListInfo item) => new RestrictedShowList.JustAllFrom(item);
         public bool IsJustAllFrom => Tag == 0;
-        public static RestrictedShowList JustDeclModifiers => _unique_JustDeclModifiers;
+        public static RestrictedShowList JustDeclModifiers { [CompilationMapping(SourceConstructFlags.UnionCase, 2)] get => _unique_JustDeclModifiers; }
         public bool IsJustDeclModifiers => Tag == 2;
-        public static RestrictedShowList JustDirectives => _unique_JustDirectives;
+        public static RestrictedShowList JustDirectives { [CompilationMapping(SourceConstructFlags.UnionCase, 3)] get => _unique_JustDirectives; }
         public bool IsJustDirectives => Tag == 3;
+        [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
         public static RestrictedShowList NewJustDuFrom(DeclarationListInfo item) => new RestrictedShowList.JustDuFrom(item);
         public bool IsJustDuFrom => Tag == 1;
         public int Tag => _tag;
@@ -150,6 +154,7 @@ namespace Fesh.Editor
         public class JustAllFrom : RestrictedShowList
         {
             internal JustAllFrom(DeclarationListInfo item) : base(0) => this.item = item;
+            [CompilationMapping(SourceConstructFlags.Field, 0, 0)]
             public DeclarationListInfo Item => item;
             internal readonly DeclarationListInfo item;
         }
@@ -160,6 +165,7 @@ namespace Fesh.Editor
         public class JustDuFrom : RestrictedShowList
         {
             internal JustDuFrom(DeclarationListInfo item) : base(1) => this.item = item;
+            [CompilationMapping(SourceConstructFlags.Field, 1, 0)]
             public DeclarationListInfo Item => item;
             internal readonly DeclarationListInfo item;
         }
