@@ -1,4 +1,3 @@
-using System;
 using DottedNames;
 using Fesh.Editor;
 using NuGet.Versioning;
