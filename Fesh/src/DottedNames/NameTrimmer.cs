@@ -1,21 +1,19 @@
 namespace DottedNames {
     internal static class NameTrimmer {
         internal static string TrimTrailingEmptySegments(string s) {
-            string[] kept;
             while (true) {
-                string[] a = s.Split('.');
-                if (a == null) {
+                string[] segments = s.Split('.');
+                if (segments == null) {
                     throw new global::System.ArgumentNullException("array");
-                } else if (a.Length == 0) {
+                } else if (segments.Length == 0) {
                     throw new global::System.ArgumentException(global::Microsoft.FSharp.Core.LanguagePrimitives.ErrorStrings.InputArrayEmptyString, "array");
                 } else {
-                    string i = a[a.Length - 1];
-                    string M = i.Trim().Replace("0", "");
-                    if (M.Length != 0 || a.Length <= 1) {
+                    string lastSegment = segments[segments.Length - 1];
+                    string withoutZeros = lastSegment.Trim().Replace("0", "");
+                    if (withoutZeros.Length != 0 || segments.Length <= 1) {
                         break;
                     }
-                    kept = global::Microsoft.FSharp.Collections.ArrayModule.Truncate<string>(a.Length - 1, a);
-                    s = string.Join(".", kept);
+                    s = string.Join(".", global::Microsoft.FSharp.Collections.ArrayModule.Truncate<string>(segments.Length - 1, segments));
                 }
             }
             return s;
