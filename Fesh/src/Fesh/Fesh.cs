@@ -151,11 +151,8 @@ namespace Fesh
     {
       if (this == null) { return obj == null ? 0 : -1; } else
       {
-        if (obj == null) { return 1; } else {   
-   
-          int num = this._tag; 
-          int num2 = obj._tag;
-          return num == num2 ? 0 : num - num2;
+        if (obj == null) { return 1; } else {
+          return this._tag == obj._tag ? 0 : this._tag - obj._tag;
         }
       }
     }
@@ -167,13 +164,11 @@ namespace Fesh
 
     public int CompareTo(object obj, IComparer comp)
     {
-      FsiState FsiState = (FsiState) obj; 
-      if (this == null) { return (FsiState as Object) == null ? 0 : -1; } else
+      FsiState other = (FsiState) obj;
+      if (this == null) { return other == null ? 0 : -1; } else
       {
-        if ((FsiState as Object) == null) { return 1; } else {
-          int num = this._tag; 
-          int num2 = FsiState._tag;
-          return num == num2 ? 0 : num - num2;
+        if (other == null) { return 1; } else {
+          return this._tag == other._tag ? 0 : this._tag - other._tag;
         }
       }
     }
@@ -199,9 +194,8 @@ namespace Fesh
 
     public Boolean Equals(Object obj, IEqualityComparer comp)
     {
-      FsiState FsiState = this; 
-      FsiState FsiState2 = obj as FsiState;
-      return FsiState2 != null && FsiState.Equals(FsiState2, comp);
+      FsiState other = obj as FsiState;
+      return other != null && this.Equals(other, comp);
     }
 
     public bool Equals(FsiState obj)
@@ -215,9 +209,8 @@ namespace Fesh
 
     public sealed override Boolean Equals(Object obj)
     {
-      FsiState FsiState = obj as FsiState; 
-      return FsiState != null && 
-             this.Equals(FsiState);
+      FsiState other = obj as FsiState;
+      return other != null && this.Equals(other);
     }
   }
 
@@ -303,11 +296,8 @@ namespace Fesh
     {
       if (this == null) { return obj == null ? 0 : -1; } else
       {
-        if (obj == null) { return 1; } else {   
-
-          int num = this._tag; 
-          int num2 = obj._tag;
-          return num == num2 ? 0 : num - num2;
+        if (obj == null) { return 1; } else {
+          return this._tag == obj._tag ? 0 : this._tag - obj._tag;
         }
       }
     }
@@ -319,13 +309,11 @@ namespace Fesh
 
     public int CompareTo(object obj, IComparer comp)
     {
-      FsiSyncMode FsiSyncMode = (FsiSyncMode) obj; 
-      if (this == null) { return (FsiSyncMode as Object) == null ? 0 : -1; } else
+      FsiSyncMode other = (FsiSyncMode) obj;
+      if (this == null) { return other == null ? 0 : -1; } else
       {
-        if ((FsiSyncMode as Object) == null) { return 1; } else {
-          int num = this._tag; 
-          int num2 = FsiSyncMode._tag;
-          return num == num2 ? 0 : num - num2;
+        if (other == null) { return 1; } else {
+          return this._tag == other._tag ? 0 : this._tag - other._tag;
         }
       }
     }
@@ -351,9 +339,8 @@ namespace Fesh
 
     public Boolean Equals(Object obj, IEqualityComparer comp)
     {
-      FsiSyncMode FsiSyncMode = this;
-      FsiSyncMode FsiSyncMode2 = obj as FsiSyncMode; 
-      return FsiSyncMode2 != null && FsiSyncMode.Equals(FsiSyncMode2, comp);
+      FsiSyncMode other = obj as FsiSyncMode;
+      return other != null && this.Equals(other, comp);
     }
 
     public bool IsAsync
@@ -375,9 +362,8 @@ namespace Fesh
 
     public sealed override Boolean Equals(Object obj)
     {
-      FsiSyncMode FsiSyncMode = obj as FsiSyncMode; 
-      return FsiSyncMode != null && 
-             this.Equals(FsiSyncMode);
+      FsiSyncMode other = obj as FsiSyncMode;
+      return other != null && this.Equals(other);
     }
   }
 }
