@@ -131,16 +131,13 @@ namespace Fesh.Editor
       {
         if (obj is not null)
         {
-          int num1 = _tag;
-          int num2 = obj._tag;
-
-          if (num1 == num2)
+          if (_tag == obj._tag)
           {
             return 0;
           }
           else
           {
-            return num1 - num2;
+            return _tag - obj._tag;
           }
         }
         else
@@ -163,18 +160,15 @@ namespace Fesh.Editor
       NugetHintKind obj2 = (NugetHintKind)obj;
       if (this is not null)
       {
-        if ((NugetHintKind)obj is not null)
+        if (obj2 is not null)
         {
-          int num1 = _tag;
-          int num2 = obj2._tag;
-
-          if (num1 == num2)
+          if (_tag == obj2._tag)
           {
             return 0;
           }
           else
           {
-            return num1 - num2;
+            return _tag - obj2._tag;
           }
         }
         else
@@ -182,7 +176,7 @@ namespace Fesh.Editor
           return 1;
         }
       }
-      else if ((NugetHintKind)obj is not null)
+      else if (obj2 is not null)
       {
         return -1;
       }
@@ -210,10 +204,7 @@ namespace Fesh.Editor
       {
         if (obj is not null)
         {
-          int num1 = _tag;
-          int num2 = obj._tag;
-
-          return num1 == num2;
+          return _tag == obj._tag;
         }
         else
         {
@@ -221,7 +212,7 @@ namespace Fesh.Editor
         }
       }
       else
-        return !(obj is not null);
+        return obj is null;
     }
 
     public bool Equals(object obj, IEqualityComparer comp) => this.Equals(obj as NugetHintKind, comp);
@@ -232,10 +223,7 @@ namespace Fesh.Editor
       {
         if (obj is not null)
         {
-          int num1 = _tag;
-          int num2 = obj._tag;
-
-          return num1 == num2;
+          return _tag == obj._tag;
         }
         else
         {
@@ -243,7 +231,7 @@ namespace Fesh.Editor
         }
       }
       else
-        return !(obj is not null);
+        return obj is null;
     }
 
     public sealed override bool Equals(object obj)
@@ -370,8 +358,7 @@ namespace Fesh.Editor
 
     public int CompareTo(object obj)
     {
-      var obj2 = (NugetDirective)obj;
-      return CompareTo(obj2);
+      return CompareTo((NugetDirective)obj);
     }
 
     public int CompareTo(object obj, IComparer comp)
@@ -379,7 +366,7 @@ namespace Fesh.Editor
       var data = (NugetDirective)obj;
       if (this is not null)
       {
-        if ((NugetDirective)obj is not null)
+        if (data is not null)
         {
           var num1 = string.CompareOrdinal(packageName, data.packageName);
           if (num1 < 0)
@@ -408,7 +395,7 @@ namespace Fesh.Editor
           return 1;
         }
       }
-      else if ((NugetDirective)obj is not null)
+      else if (data is not null)
       {
         return -1;
       }
