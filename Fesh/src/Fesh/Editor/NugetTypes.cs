@@ -73,11 +73,7 @@ namespace Fesh.Editor
             {
                 if (obj != null)
                 {
-                    int num;
-                    IComparer comparer = LanguagePrimitives.GenericComparer;
-                    NugetHintKind nugetHintKind = this.kindValue;
-                    NugetHintKind nugetHintKind2 = obj.kindValue;
-                    num = nugetHintKind.CompareTo(nugetHintKind2, comparer);
+                    int num = this.kindValue.CompareTo(obj.kindValue, LanguagePrimitives.GenericComparer);
                     int result;
                     if (num < 0)
                     {
@@ -91,7 +87,6 @@ namespace Fesh.Editor
                         }
                         else
                         {
-                            comparer = LanguagePrimitives.GenericComparer;
                             int num2 = string.CompareOrdinal(this.versionText, obj.versionText);
                             if (num2 < 0)
                             {
@@ -105,7 +100,6 @@ namespace Fesh.Editor
                                 }
                                 else
                                 {
-                                    comparer = LanguagePrimitives.GenericComparer;
                                     int num3 = string.CompareOrdinal(this.tipText, obj.tipText);
                                     if (num3 < 0)
                                     {
@@ -119,7 +113,6 @@ namespace Fesh.Editor
                                         }
                                         else
                                         {
-                                            comparer = LanguagePrimitives.GenericComparer;
                                             result = string.CompareOrdinal(this.projectUrlValue, obj.projectUrlValue);
                                         }
                                     }
@@ -146,12 +139,9 @@ namespace Fesh.Editor
             NugetHint nugetHint = (NugetHint)obj;
             if (this != null)
             {
-                if ((NugetHint)obj != null)
+                if (nugetHint != null)
                 {
-                    int num;
-                    NugetHintKind nugetHintKind = this.kindValue;
-                    NugetHintKind nugetHintKind2 = nugetHint.kindValue;
-                    num = nugetHintKind.CompareTo(nugetHintKind2, comp);
+                    int num = this.kindValue.CompareTo(nugetHint.kindValue, comp);
                     int result;
                     if (num < 0)
                     {
@@ -202,7 +192,7 @@ namespace Fesh.Editor
                 }
                 return 1;
             }
-            if ((NugetHint)obj != null)
+            if (nugetHint != null)
             {
                 return -1;
             }
@@ -212,45 +202,11 @@ namespace Fesh.Editor
         {
             if (this != null)
             {
-                int num = 0;
-                int hash = -1640531527;
-                string text = this.projectUrlValue;
-                int projectUrlHash;
-                if (text == null)
-                {
-                    projectUrlHash = 0;
-                }
-                else
-                {
-                    projectUrlHash = text.GetHashCode();
-                }
-                hash += projectUrlHash + ((num << 6) + (num >> 2));
-                int tipMagic = -1640531527;
-                text = this.tipText;
-                int tipHash;
-                if (text == null)
-                {
-                    tipHash = 0;
-                }
-                else
-                {
-                    tipHash = text.GetHashCode();
-                }
-                hash = tipMagic + (tipHash + ((hash << 6) + (hash >> 2)));
-                int versionMagic = -1640531527;
-                text = this.versionText;
-                int versionHash;
-                if (text == null)
-                {
-                    versionHash = 0;
-                }
-                else
-                {
-                    versionHash = text.GetHashCode();
-                }
-                hash = versionMagic + (versionHash + ((hash << 6) + (hash >> 2)));
-                num = -1640531527 + (this.kindValue.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
-                return num;
+                int hash = 0;
+                hash = -1640531527 + ((this.projectUrlValue == null ? 0 : this.projectUrlValue.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + ((this.tipText == null ? 0 : this.tipText.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + ((this.versionText == null ? 0 : this.versionText.GetHashCode()) + ((hash << 6) + (hash >> 2)));
+                return -1640531527 + (this.kindValue.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
             }
             return 0;
         }
@@ -272,8 +228,7 @@ namespace Fesh.Editor
         }
         public bool Equals(object obj, IEqualityComparer comp)
         {
-            NugetHint nugetHint;
-            return (nugetHint = (obj as NugetHint)) != null && this.Equals(nugetHint, comp);
+            return obj is NugetHint nugetHint && this.Equals(nugetHint, comp);
         }
         public bool Equals(NugetHint obj)
         {
@@ -289,8 +244,7 @@ namespace Fesh.Editor
         }
         public sealed override bool Equals(object obj)
         {
-            NugetHint nugetHint;
-            return (nugetHint = (obj as NugetHint)) != null && this.Equals(nugetHint);
+            return obj is NugetHint nugetHint && this.Equals(nugetHint);
         }
     }
     /// <summary>Data type for the result of a NuGet package lookup</summary>
@@ -343,16 +297,7 @@ namespace Fesh.Editor
             [DebuggerNonUserCode]
             get
             {
-                int result;
-                if (this is NugetLookup.Failed)
-                {
-                    result = 1;
-                }
-                else
-                {
-                    result = 0;
-                }
-                return result;
+                return this is NugetLookup.Failed ? 1 : 0;
             }
         }
         [SpecialName]
@@ -371,40 +316,16 @@ namespace Fesh.Editor
             {
                 if (obj != null)
                 {
-                    int num;
-                    NugetLookup nugetLookup = this;
-                    int num2;
-                    if (nugetLookup is NugetLookup.Failed)
+                    int tag = this.Tag;
+                    int tag2 = obj.Tag;
+                    if (tag == tag2)
                     {
-                        num2 = 1;
+                        return this.CompareTo(obj, LanguagePrimitives.GenericComparer);
                     }
                     else
                     {
-                        num2 = 0;
+                        return tag - tag2;
                     }
-                    num = num2;
-                    int num3;
-                    NugetLookup nugetLookup2 = obj;
-                    int num4;
-                    if (nugetLookup2 is NugetLookup.Failed)
-                    {
-                        num4 = 1;
-                    }
-                    else
-                    {
-                        num4 = 0;
-                    }
-                    num3 = num4;
-                    int result;
-                    if (num == num3)
-                    {
-                        result = this.CompareTo((object)obj, LanguagePrimitives.GenericComparer);
-                    }
-                    else
-                    {
-                        result = num - num3;
-                    }
-                    return result;
                 }
                 return 1;
             }
@@ -423,7 +344,7 @@ namespace Fesh.Editor
             NugetLookup nugetLookup = (NugetLookup)obj;
             if (this != null)
             {
-                if ((NugetLookup)obj != null)
+                if (nugetLookup != null)
                 {
                     int tag = this.Tag;
                     int tag2 = nugetLookup.Tag;
@@ -458,7 +379,7 @@ namespace Fesh.Editor
                 }
                 return 1;
             }
-            if ((NugetLookup)obj != null)
+            if (nugetLookup != null)
             {
                 return -1;
             }
@@ -496,51 +417,25 @@ namespace Fesh.Editor
             {
                 if (obj != null)
                 {
-                    int num;
-                    NugetLookup nugetLookup = this;
-                    int num2;
-                    if (nugetLookup is NugetLookup.Failed)
-                    {
-                        num2 = 1;
-                    }
-                    else
-                    {
-                        num2 = 0;
-                    }
-                    num = num2;
-                    int num3;
-                    NugetLookup nugetLookup2 = obj;
-                    int num4;
-                    if (nugetLookup2 is NugetLookup.Failed)
-                    {
-                        num4 = 1;
-                    }
-                    else
-                    {
-                        num4 = 0;
-                    }
-                    num3 = num4;
-                    bool result;
-                    if (num == num3)
+                    if (this.Tag == obj.Tag)
                     {
                         if (this is NugetLookup.Found)
                         {
                             NugetLookup.Found found = (NugetLookup.Found)this;
                             NugetLookup.Found found2 = (NugetLookup.Found)obj;
-                            result = LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<NuGetVersion[]>(comp, found._versions, found2._versions) && string.Equals(found._projectUrl, found2._projectUrl) && string.Equals(found._checkedOn, found2._checkedOn) && string.Equals(found._notReachable, found2._notReachable);
+                            return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<NuGetVersion[]>(comp, found._versions, found2._versions) && string.Equals(found._projectUrl, found2._projectUrl) && string.Equals(found._checkedOn, found2._checkedOn) && string.Equals(found._notReachable, found2._notReachable);
                         }
                         else
                         {
                             NugetLookup.Failed failed = (NugetLookup.Failed)this;
                             NugetLookup.Failed failed2 = (NugetLookup.Failed)obj;
-                            result = string.Equals(failed._reason, failed2._reason);
+                            return string.Equals(failed._reason, failed2._reason);
                         }
                     }
                     else
                     {
-                        result = false;
+                        return false;
                     }
-                    return result;
                 }
                 return false;
             }
@@ -548,8 +443,7 @@ namespace Fesh.Editor
         }
         public bool Equals(object obj, IEqualityComparer comp)
         {
-            NugetLookup nugetLookup;
-            return (nugetLookup = (obj as NugetLookup)) != null && this.Equals(nugetLookup, comp);
+            return obj is NugetLookup nugetLookup && this.Equals(nugetLookup, comp);
         }
         public bool Equals(NugetLookup obj)
         {
@@ -557,51 +451,25 @@ namespace Fesh.Editor
             {
                 if (obj != null)
                 {
-                    int num;
-                    NugetLookup nugetLookup = this;
-                    int num2;
-                    if (nugetLookup is NugetLookup.Failed)
-                    {
-                        num2 = 1;
-                    }
-                    else
-                    {
-                        num2 = 0;
-                    }
-                    num = num2;
-                    int num3;
-                    NugetLookup nugetLookup2 = obj;
-                    int num4;
-                    if (nugetLookup2 is NugetLookup.Failed)
-                    {
-                        num4 = 1;
-                    }
-                    else
-                    {
-                        num4 = 0;
-                    }
-                    num3 = num4;
-                    bool result;
-                    if (num == num3)
+                    if (this.Tag == obj.Tag)
                     {
                         if (this is NugetLookup.Found)
                         {
                             NugetLookup.Found found = (NugetLookup.Found)this;
                             NugetLookup.Found found2 = (NugetLookup.Found)obj;
-                            result = LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<NuGetVersion[]>(found._versions, found2._versions) && string.Equals(found._projectUrl, found2._projectUrl) && string.Equals(found._checkedOn, found2._checkedOn) && string.Equals(found._notReachable, found2._notReachable);
+                            return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<NuGetVersion[]>(found._versions, found2._versions) && string.Equals(found._projectUrl, found2._projectUrl) && string.Equals(found._checkedOn, found2._checkedOn) && string.Equals(found._notReachable, found2._notReachable);
                         }
                         else
                         {
                             NugetLookup.Failed failed = (NugetLookup.Failed)this;
                             NugetLookup.Failed failed2 = (NugetLookup.Failed)obj;
-                            result = string.Equals(failed._reason, failed2._reason);
+                            return string.Equals(failed._reason, failed2._reason);
                         }
                     }
                     else
                     {
-                        result = false;
+                        return false;
                     }
-                    return result;
                 }
                 return false;
             }
@@ -609,8 +477,7 @@ namespace Fesh.Editor
         }
         public sealed override bool Equals(object obj)
         {
-            NugetLookup nugetLookup;
-            return (nugetLookup = (obj as NugetLookup)) != null && this.Equals(nugetLookup);
+            return obj is NugetLookup nugetLookup && this.Equals(nugetLookup);
         }
         /// <summary>The package versions found,
         /// the project URL and when it was checked.</summary>
