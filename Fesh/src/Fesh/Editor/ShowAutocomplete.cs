@@ -138,18 +138,16 @@ namespace Fesh.Editor {
     
     public Int32 CompareTo(ShowAutocomplete obj) {
       if (this == null) {
-        return !((object)obj != null) ? 0 : -1;
+        return obj == null ? 0 : -1;
       }
-      else if ((object)obj == null) {
+      else if (obj == null) {
         // Null sorts before every case.
         return 1;
       }
       else {
-        Int32 thisIdx = this._tag;
-        Int32 thatIdx = obj._tag;
         // The difference of two tags in 0..5 cannot overflow, but it is not limited to -1, 0 or 1:
         // ShowAll (3) against JustMark (1) gives 2, so callers should read only the sign.
-        return thisIdx == thatIdx ? 0 : thisIdx - thatIdx;
+        return this._tag == obj._tag ? 0 : this._tag - obj._tag;
       }
     }
     
@@ -163,15 +161,13 @@ namespace Fesh.Editor {
       // The comparer is not used, so the ordering is the same tag order as CompareTo.
       ShowAutocomplete x = (ShowAutocomplete)obj;
       if (this == null) {
-        return !((object)x != null) ? 0 : -1;
+        return x == null ? 0 : -1;
       }
-      else if ((object)x == null) {
+      else if (x == null) {
         return 1;
       }
       else {
-        Int32 thisIdx = this._tag;
-        Int32 thatIdx = x._tag;
-        return thisIdx == thatIdx ? 0 : thisIdx - thatIdx;
+        return this._tag == x._tag ? 0 : this._tag - x._tag;
       }
     }
     
@@ -186,21 +182,19 @@ namespace Fesh.Editor {
     
     public Boolean Equals(ShowAutocomplete obj, IEqualityComparer comp) {
       if (this == null) {
-        return !((object)obj != null);
+        return obj == null;
       }
-      else if ((object)obj == null) {
+      else if (obj == null) {
         return false;
       }
       else {
-        Int32 thisIdx = this._tag;
-        Int32 thatIdx = obj._tag;
-        return thisIdx == thatIdx;
+        return this._tag == obj._tag;
       }
     }
     
     public Boolean Equals(Object obj, IEqualityComparer comp) {
       ShowAutocomplete that = obj as ShowAutocomplete;
-      if ((object)that != null) {
+      if (that != null) {
         return this.Equals(that, comp);
       }
       return false;
@@ -208,21 +202,19 @@ namespace Fesh.Editor {
     
     public Boolean Equals(ShowAutocomplete obj) {
       if (this == null) {
-        return !((object)obj != null);
+        return obj == null;
       }
-      else if ((object)obj == null) {
+      else if (obj == null) {
         return false;
       }
       else {
-        Int32 thisIdx = this._tag;
-        Int32 thatIdx = obj._tag;
-        return thisIdx == thatIdx;
+        return this._tag == obj._tag;
       }
     }
     
     public sealed override Boolean Equals(Object obj) {
       ShowAutocomplete that = obj as ShowAutocomplete;
-      if ((object)that != null) {
+      if (that != null) {
         return this.Equals(that);
       }
       return false;
