@@ -46,7 +46,7 @@ public abstract class CompletionInfo
     /// a Decl with tag 0.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public int Tag { get { return this is KeyWord ? (1) : (0); } }
+    public int Tag { get { return this is KeyWord ? 1 : 0; } }
     [DebuggerNonUserCode]
     internal object __DebugDisplay()
     {

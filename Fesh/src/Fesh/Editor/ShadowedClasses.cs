@@ -58,7 +58,7 @@ namespace Fesh.Editor
                 }
             }
         }
-        public bool Equals(object obj, IEqualityComparer comp) => obj is TriedShow _tmp ? Equals(_tmp, comp) : false;
+        public bool Equals(object obj, IEqualityComparer comp) => obj is TriedShow other && Equals(other, comp);
         public bool Equals(TriedShow obj)
         {
             if (this is null)
@@ -77,7 +77,7 @@ namespace Fesh.Editor
                 }
             }
         }
-        public override bool Equals(object obj) => obj is TriedShow _tmp ? Equals(_tmp) : false;
+        public override bool Equals(object obj) => obj is TriedShow other && Equals(other);
         internal static readonly TriedShow _unique_DidShow = new TriedShow(0);
         internal static readonly TriedShow _unique_NoShow = new TriedShow(1);
         internal TriedShow(int _tag) => this._tag = _tag;
@@ -105,7 +105,7 @@ namespace Fesh.Editor
         internal object __DebugDisplay() => ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<RestrictedShowList, string>>(new PrintfFormat<FSharpFunc<RestrictedShowList, string>, Unit, string, string, string>("%+0.8A")).Invoke(this);
         public override string ToString() => ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<RestrictedShowList, string>>(new PrintfFormat<FSharpFunc<RestrictedShowList, string>, Unit, string, string, RestrictedShowList>("%+A")).Invoke(this);
         static int HashItem(int tag, DeclarationListInfo item, IEqualityComparer comp) => -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, item) + ((tag << 6) + (tag >> 2)));
-        public int GetHashCode(IEqualityComparer comp) => this is null ? 0 : _tag == 0 ? HashItem(0, ((JustAllFrom)this).item, comp) : this is JustDuFrom _tmp0 ? HashItem(1, _tmp0.item, comp) : _tag;
+        public int GetHashCode(IEqualityComparer comp) => this is null ? 0 : _tag == 0 ? HashItem(0, ((JustAllFrom)this).item, comp) : this is JustDuFrom justDuFrom ? HashItem(1, justDuFrom.item, comp) : _tag;
         public override int GetHashCode() => GetHashCode(LanguagePrimitives.GenericEqualityComparer);
         public bool Equals(RestrictedShowList obj, IEqualityComparer comp)
         {
@@ -125,7 +125,7 @@ namespace Fesh.Editor
                 }
             }
         }
-        public bool Equals(object obj, IEqualityComparer comp) => obj is RestrictedShowList _tmp ? Equals(_tmp, comp) : false;
+        public bool Equals(object obj, IEqualityComparer comp) => obj is RestrictedShowList other && Equals(other, comp);
         public bool Equals(RestrictedShowList obj)
         {
             if (this is null)
@@ -144,7 +144,7 @@ namespace Fesh.Editor
                 }
             }
         }
-        public override bool Equals(object obj) => obj is RestrictedShowList _tmp ? Equals(_tmp) : false;
+        public override bool Equals(object obj) => obj is RestrictedShowList other && Equals(other);
         internal static readonly RestrictedShowList _unique_JustDeclModifiers = new RestrictedShowList(2);
         internal static readonly RestrictedShowList _unique_JustDirectives = new RestrictedShowList(3);
 
