@@ -119,20 +119,17 @@ namespace Fesh.Model
         [DebuggerNonUserCode]
         internal object __DebugDisplay()
         {
-            FSharpFunc<FileCheckState, string> arg10_ = ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<FileCheckState, string>>(new PrintfFormat<FSharpFunc<FileCheckState, string>, Unit, string, string, string>("%+0.8A"));
-            return arg10_.Invoke(this);
+            return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<FileCheckState, string>>(new PrintfFormat<FSharpFunc<FileCheckState, string>, Unit, string, string, string>("%+0.8A")).Invoke(this);
         }
 
         public override string ToString()
         {
-            FSharpFunc<FileCheckState, string> arg10_ = ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<FileCheckState, string>>(new PrintfFormat<FSharpFunc<FileCheckState, string>, Unit, string, string, FileCheckState>("%+A"));
-            return arg10_.Invoke(this);
+            return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<FileCheckState, string>>(new PrintfFormat<FSharpFunc<FileCheckState, string>, Unit, string, string, FileCheckState>("%+A")).Invoke(this);
         }
 
         public int GetHashCode(IEqualityComparer comp)
         {
-            FileCheckState fileCheckState = this;
-            if (fileCheckState == null)
+            if (this == null)
             {
                 return 0;
             }
@@ -141,19 +138,19 @@ namespace Fesh.Model
             {
                 case 1:
                     {
-                        WaitForCompl waitForCompl = (WaitForCompl)fileCheckState;
+                        WaitForCompl waitForCompl = (WaitForCompl)this;
                         num = 1;
                         return -1640531527 + (waitForCompl._prevRes.GetHashCode(comp) + ((num << 6) + (num >> 2)));
                     }
                 case 2:
                     {
-                        WaitForErr waitForErr = (WaitForErr)fileCheckState;
+                        WaitForErr waitForErr = (WaitForErr)this;
                         num = 2;
                         return -1640531527 + (waitForErr._prevRes.GetHashCode(comp) + ((num << 6) + (num >> 2)));
                     }
                 case 3:
                     {
-                        Done done = (Done)fileCheckState;
+                        Done done = (Done)this;
                         num = 3;
                         return -1640531527 + (done._res.GetHashCode(comp) + ((num << 6) + (num >> 2)));
                     }
@@ -169,43 +166,33 @@ namespace Fesh.Model
 
         public bool Equals(FileCheckState obj, IEqualityComparer comp)
         {
-            FileCheckState fileCheckState = this;
-            FileCheckState fileCheckState2 = obj;
-            if (fileCheckState == null)
+            if (this == null)
             {
-                return fileCheckState2 == null;
+                return obj == null;
             }
-            if (fileCheckState2 != null)
+            if (obj != null)
             {
-                int tag = fileCheckState._tag;
-                int tag2 = fileCheckState2._tag;
-                if (tag == tag2)
+                if (this._tag == obj._tag)
                 {
                     switch (this.Tag)
                     {
                         case 1:
                             {
-                                WaitForCompl waitForCompl = (WaitForCompl)fileCheckState;
-                                WaitForCompl waitForCompl2 = (WaitForCompl)fileCheckState2;
-                                FullCheckResults prevRes = waitForCompl._prevRes;
-                                FullCheckResults prevRes2 = waitForCompl2._prevRes;
-                                return prevRes.Equals(prevRes2, comp);
+                                WaitForCompl waitForCompl = (WaitForCompl)this;
+                                WaitForCompl waitForCompl2 = (WaitForCompl)obj;
+                                return waitForCompl._prevRes.Equals(waitForCompl2._prevRes, comp);
                             }
                         case 2:
                             {
-                                WaitForErr waitForErr = (WaitForErr)fileCheckState;
-                                WaitForErr waitForErr2 = (WaitForErr)fileCheckState2;
-                                FullCheckResults prevRes = waitForErr._prevRes;
-                                FullCheckResults prevRes2 = waitForErr2._prevRes;
-                                return prevRes.Equals(prevRes2, comp);
+                                WaitForErr waitForErr = (WaitForErr)this;
+                                WaitForErr waitForErr2 = (WaitForErr)obj;
+                                return waitForErr._prevRes.Equals(waitForErr2._prevRes, comp);
                             }
                         case 3:
                             {
-                                Done done = (Done)fileCheckState;
-                                Done done2 = (Done)fileCheckState2;
-                                FullCheckResults prevRes = done._res;
-                                FullCheckResults prevRes2 = done2._res;
-                                return prevRes.Equals(prevRes2, comp);
+                                Done done = (Done)this;
+                                Done done2 = (Done)obj;
+                                return done._res.Equals(done2._res, comp);
                             }
                         default:
                             return true;
@@ -223,36 +210,32 @@ namespace Fesh.Model
 
         public bool Equals(FileCheckState obj)
         {
-            FileCheckState fileCheckState = this;
-            FileCheckState fileCheckState2 = obj;
-            if (fileCheckState == null)
+            if (this == null)
             {
-                return fileCheckState2 == null;
+                return obj == null;
             }
-            if (fileCheckState2 != null)
+            if (obj != null)
             {
-                int tag = fileCheckState._tag;
-                int tag2 = fileCheckState2._tag;
-                if (tag == tag2)
+                if (this._tag == obj._tag)
                 {
                     switch (this.Tag)
                     {
                         case 1:
                             {
-                                WaitForCompl waitForCompl = (WaitForCompl)fileCheckState;
-                                WaitForCompl waitForCompl2 = (WaitForCompl)fileCheckState2;
+                                WaitForCompl waitForCompl = (WaitForCompl)this;
+                                WaitForCompl waitForCompl2 = (WaitForCompl)obj;
                                 return waitForCompl._prevRes.Equals(waitForCompl2._prevRes);
                             }
                         case 2:
                             {
-                                WaitForErr waitForErr = (WaitForErr)fileCheckState;
-                                WaitForErr waitForErr2 = (WaitForErr)fileCheckState2;
+                                WaitForErr waitForErr = (WaitForErr)this;
+                                WaitForErr waitForErr2 = (WaitForErr)obj;
                                 return waitForErr._prevRes.Equals(waitForErr2._prevRes);
                             }
                         case 3:
                             {
-                                Done done = (Done)fileCheckState;
-                                Done done2 = (Done)fileCheckState2;
+                                Done done = (Done)this;
+                                Done done2 = (Done)obj;
                                 return done._res.Equals(done2._res);
                             }
                         default:
