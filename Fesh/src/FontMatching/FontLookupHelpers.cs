@@ -29,7 +29,7 @@ namespace FontMatching
             }
             
             public string TargetName;
-            public override bool Invoke(string name) { return !String.Equals((name).ToLower(), (TargetName).ToLower()); }
+            public override bool Invoke(string name) { return !String.Equals(name.ToLower(), TargetName.ToLower()); }
         }
 
         [Serializable]
